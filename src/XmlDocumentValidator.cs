@@ -27,11 +27,7 @@ namespace  Telerik.RadMenuUtils
 
 			// Create the validating reader and specify the schema collection
 			XmlTextReader readerXml = new XmlTextReader(new MemoryStream(Encoding.ASCII.GetBytes(xmlDoc.OuterXml)));
-			// With no resolver the underlying reader cannot fetch external DTDs or entities while
-			// reading the document text.
-			readerXml.XmlResolver = null;
 			XmlValidatingReader vr = new XmlValidatingReader(readerXml);
-			vr.XmlResolver = null;
 			vr.Schemas.Add(schemas);
 
 			// Set the validation event handler
