@@ -26,7 +26,7 @@ namespace  Telerik.RadMenuUtils
 			schemas.Add("", xsdDoc);
 
 			// Create the validating reader and specify the schema collection
-			XmlTextReader readerXml = new XmlTextReader(new MemoryStream(Encoding.ASCII.GetBytes(xmlDoc.OuterXml)));
+			XmlTextReader readerXml = new XmlTextReader(new StringReader(xmlDoc.OuterXml));
 			XmlValidatingReader vr = new XmlValidatingReader(readerXml);
 			vr.Schemas.Add(schemas);
 
