@@ -1,5 +1,4 @@
 using System.IO;
-using System.Text;
 using System.Xml;
 using System.Xml.Schema;
 
